@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class csEtcFuncController {
+
+	public static float DegreeToRadian(float _degree){
+		// The constant is PI / 180, so 90 degrees gives about 1.5708.
+		return( _degree * 0.017453292f ); //Mathf.PI / 180.0f;
+	}
+
+	/// <summary>
+	/// Point on an ellipse around (_cx, _cy). For 90 degrees with _hradius 2 and centre (0, 0), the
+	/// result is about (0, 2).
+	/// </summary>
+	public static Vector2 GetCirclePos(float _degree, float _wradius, float _hradius, float _cx, float _cy){
+		
+		float posDegree = DegreeToRadian(_degree);
+		
+		float x1 = 0.0f;
+		float y1 = 0.0f;
+		
+		x1 = (float)(_cx + (_wradius * Mathf.Cos(posDegree)));
+		y1 = (float)(_cy + (_hradius * Mathf.Sin(posDegree)));
+		
+		return new Vector2(x1, y1);
+	}
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class csLocalizationManager : MonoBehaviour
+{
+    public static csLocalizationManager _instance = null;
+
+    private csLocalizationManager()
+    {
+        
+        // Loads the Korean text asset from Resources/Texts/KO and instantiates it so its strings
+        // are in the scene.
+        Instantiate(Resources.Load("Texts/KO"));
+    }
+
+    public static csLocalizationManager GetInstance()
+    {
+        if (_instance == null)
+        {//인스턴스가 없을때
+            _instance = new csLocalizationManager();
+        }
+        return _instance;//돌려줄 인스턴스
+    }
+
+    /// <summary>
+    /// Looks up the text stored under _key via Localization.
+    /// </summary>
+    public string GetCurrentKorean(string _key)
+    {
+        return Localization.Get(_key);
+    }
+}
