@@ -55,4 +55,26 @@ public class PathTests
 		node.InitStartNode("row");
 		Assert.Null(node.GetParentNodeForKey("row"));
 	}
+
+	[Fact]
+	public void RouteGoesRoundTheWall()
+	{
+		// A 3 x 3 grid whose cells (1, 0) and (1, 1) are a wall.
+		List<GameObject> tiles = new List<GameObject>();
+		tiles.Add(Tile(0, 0));
+		foreach (int[] cell in new[] { new[] { 1, 2 }, new[] { 0, 1 }, new[] { 2, 2 }, new[] { 0, 2 }, new[] { 2, 1 } })
+			tiles.Add(Tile(cell[0], cell[1]));
+		tiles.Add(Tile(2, 0));
+
+		List<string> cells = AStarLogicManager.GetAStarLogicPositoin(tiles).ConvertAll(tile =>
+			tile.GetComponent<csTileInfo>().mTileIndexX + "," + tile.GetComponent<csTileInfo>().mTileIndexY);
+		Assert.Equal(new[] { "0,0", "0,1", "0,2", "1,2", "2,2", "2,1", "2,0" }, cells);
+	}
+
+	[Fact]
+	public void UnreachableGoalGivesNull()
+	{
+		Assert.Null(AStarLogicManager.GetAStarLogicPositoin(new List<GameObject> { Tile(0, 0), Tile(1, 1) }));
+		Assert.Same(AStarLogicManager.GetInstance(), AStarLogicManager.GetInstance());
+	}
 }

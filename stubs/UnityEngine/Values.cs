@@ -58,6 +58,7 @@ namespace UnityEngine
 	{
 		public static float Cos(float _f) { return (float)Math.Cos(_f); }
 		public static float Sin(float _f) { return (float)Math.Sin(_f); }
+		public static float Abs(float _f) { return Math.Abs(_f); }
 		public static int RoundToInt(float _f) { return (int)Math.Round(_f); }
 	}
 }
