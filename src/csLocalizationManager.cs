@@ -4,7 +4,7 @@ public class csLocalizationManager : MonoBehaviour
 {
     public static csLocalizationManager _instance = null;
 
-    private csLocalizationManager()
+    void Awake()
     {
         
         // Loads the Korean text asset from Resources/Texts/KO and instantiates it so its strings
@@ -16,7 +16,7 @@ public class csLocalizationManager : MonoBehaviour
     {
         if (_instance == null)
         {//인스턴스가 없을때
-            _instance = new csLocalizationManager();
+            _instance = new GameObject("csLocalizationManager").AddComponent<csLocalizationManager>();
         }
         return _instance;//돌려줄 인스턴스
     }

@@ -29,7 +29,7 @@ public class csMapLinkedController : MonoBehaviour {
 			for(int index=0; index<itemList.Count; index++) {
 				
 				XmlNode itemNode = itemList[index];
-				if(itemNode.ChildNodes.Count > 4) {
+				if(itemNode.ChildNodes.Count > 5) {
 					// Key is the first three child values joined by underscores, e.g. "town", "3",
 					// "7" gives "town_3_7"; it must match the key built in GetNextMapInfo.
 					string _currentMap = itemNode.ChildNodes[0].InnerXml + "_" +

@@ -54,6 +54,7 @@ public class DataTests
 	[Fact]
 	public void KoreanTextsComeFromKoAsset()
 	{
+		Assert.Same(csLocalizationManager.GetInstance(), csLocalizationManager.GetInstance());
 		Assert.Equal("촛불", csLocalizationManager.GetInstance().GetCurrentKorean("item_2_18_Candlelight"));
 		Assert.Equal("인형", LO.SysString("item_1_1_doll"));
 	}

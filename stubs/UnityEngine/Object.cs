@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine's Object, GameObject, Component, MonoBehaviour and Transform: only the
 // members that the game calls. The scene is a plain list that each new GameObject and each clone
-// joins; no scene is ever unloaded.
+// joins; no scene is ever unloaded. As in Unity, a component made with new and not by AddComponent
+// has no object behind it and compares equal to null.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -28,6 +29,31 @@ namespace UnityEngine
 		{
 			return scene.Find(_type.IsInstanceOfType);
 		}
+
+		static bool IsNull(Object _object)
+		{
+			return ReferenceEquals(_object, null) || _object is Component component && ReferenceEquals(component.gameObject, null);
+		}
+
+		public static bool operator ==(Object _a, Object _b)
+		{
+			return IsNull(_a) || IsNull(_b) ? IsNull(_a) && IsNull(_b) : ReferenceEquals(_a, _b);
+		}
+
+		public static bool operator !=(Object _a, Object _b)
+		{
+			return !(_a == _b);
+		}
+
+		public override bool Equals(object _other)
+		{
+			return this == _other as Object;
+		}
+
+		public override int GetHashCode()
+		{
+			return base.GetHashCode();
+		}
 	}
 
 	public class GameObject : Object
@@ -38,6 +64,7 @@ namespace UnityEngine
 		public GameObject(string _name)
 		{
 			name = _name;
+			transform.gameObject = this;
 			scene.Add(this);
 		}
 
