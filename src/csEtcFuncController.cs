@@ -15,11 +15,8 @@ public class csEtcFuncController {
 		
 		float posDegree = DegreeToRadian(_degree);
 		
-		float x1 = 0.0f;
-		float y1 = 0.0f;
-		
-		x1 = (float)(_cx + (_wradius * Mathf.Cos(posDegree)));
-		y1 = (float)(_cy + (_hradius * Mathf.Sin(posDegree)));
+		float x1 = _cx + (_wradius * Mathf.Cos(posDegree));
+		float y1 = _cy + (_hradius * Mathf.Sin(posDegree));
 		
 		return new Vector2(x1, y1);
 	}

@@ -69,12 +69,8 @@ public class csMapLinkedController : MonoBehaviour {
 	/// A <see cref="csMapLinkedItem"/>
 	/// </returns>
 	public csMapLinkedItem GetNextMapInfo(string _map, int _indexX, int _indexY) {
-		csMapLinkedItem info = null;
-		
 		// The indexer throws KeyNotFoundException when no link exists for this cell, rather than
 		// returning null.
-		info = mDataContainer[_map+"_" + _indexX+"_" + _indexY];
-		
-		return info;
+		return mDataContainer[_map+"_" + _indexX+"_" + _indexY];
 	}
 }

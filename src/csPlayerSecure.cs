@@ -33,8 +33,6 @@ public class csPlayerSecure {
 
 	public string GetString( string _key )
 	{
-		string strValue = csEncryptedPlayerPrefs.GetString( _key );
-		
-		return strValue;
+		return csEncryptedPlayerPrefs.GetString( _key );
 	}
 }

@@ -20,13 +20,9 @@ public class csSceneLoadingProgress : MonoBehaviour {
     public IEnumerator StartLoad(string strSceneName) {
         if (IsLoadGame == false) {
             IsLoadGame = true;
-            AsyncOperation async = Application.LoadLevelAsync(strSceneName);
+            async = Application.LoadLevelAsync(strSceneName);
             while (!async.isDone) {
-                float p = async.progress * 100;
-            
-                int pRounded = Mathf.RoundToInt(p);
-	        
-                textScript.text = pRounded.ToString();
+                textScript.text = Mathf.RoundToInt(async.progress * 100).ToString();
 
                 // Waits one frame before reading progress again.
                 yield return true;	            
