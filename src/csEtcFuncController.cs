@@ -3,8 +3,8 @@ using UnityEngine;
 public class csEtcFuncController {
 
 	public static float DegreeToRadian(float _degree){
-		// The constant is PI / 180, so 90 degrees gives about 1.5708.
-		return( _degree * 0.017453292f ); //Mathf.PI / 180.0f;
+		// 90 degrees gives about 1.5708.
+		return( _degree * Mathf.Deg2Rad );
 	}
 
 	/// <summary>
@@ -13,10 +13,10 @@ public class csEtcFuncController {
 	/// </summary>
 	public static Vector2 GetCirclePos(float _degree, float _wradius, float _hradius, float _cx, float _cy){
 		
-		float posDegree = DegreeToRadian(_degree);
+		float posRadian = DegreeToRadian(_degree);
 		
-		float x1 = _cx + (_wradius * Mathf.Cos(posDegree));
-		float y1 = _cy + (_hradius * Mathf.Sin(posDegree));
+		float x1 = _cx + (_wradius * Mathf.Cos(posRadian));
+		float y1 = _cy + (_hradius * Mathf.Sin(posRadian));
 		
 		return new Vector2(x1, y1);
 	}

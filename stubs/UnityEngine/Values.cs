@@ -56,6 +56,7 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
+		public const float Deg2Rad = (float)Math.PI / 180f;
 		public static float Cos(float _f) { return (float)Math.Cos(_f); }
 		public static float Sin(float _f) { return (float)Math.Sin(_f); }
 		public static float Abs(float _f) { return Math.Abs(_f); }
