@@ -59,11 +59,11 @@ public class csItemTableController : MonoBehaviour {
 				
 				// Columns are positional: 0 is the item key, 1 is the description key prefix, 3 is
 				// the combine flag "Y"/"N". Rows with any other flag are skipped.
-				string _combineItemKey = _node.ChildNodes[3].InnerXml;
+				string _combineFlag = _node.ChildNodes[3].InnerXml;
 				
-				if(_combineItemKey == "Y")
+				if(_combineFlag == "Y")
 					SetItem(_node.ChildNodes[0].InnerXml, _node.ChildNodes[1].InnerXml, "MIX");
-				else if(_combineItemKey == "N")
+				else if(_combineFlag == "N")
 					SetItem(_node.ChildNodes[0].InnerXml, _node.ChildNodes[1].InnerXml);
 			}
 		}
