@@ -3,9 +3,6 @@ using System.Collections.Generic;
 
 public class csEventReceiver : MonoBehaviour {
 	
-    public csEventReceiver()
-    {}
-
     /// <summary>
     /// Default ignores every event; subclasses override it, and both arguments are optional.
     /// </summary>
